@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+public class TAPPXML:IDisposable
+{
+    public unsafe TLSErrHandler* m_pLSErrHandler = null;
+    public unsafe TLSOwner*  m_pLSOwner = null;
+
+    public string m_XmlNodeTag;
+    public string m_XmlNodeTextAtt;
+    public string m_XmlNodeTagAtt;
+    public string m_XmlNodeIndexAtt;
+
+    private unsafe void dex()
+    {
+        m_XmlNodeTag = null;
+        m_XmlNodeTextAtt = null;
+        m_XmlNodeTagAtt = null;
+        m_XmlNodeIndexAtt = null;
+
+
+        TLSOwner* owner = m_pLSOwner;
+        if (owner != null)
+        {
+            Module1.cja(owner);
+        }
+        // Cleared after release so a repeated Dispose sees null and never hands the same owner to
+        // Module1.cja twice.
+        m_pLSOwner = null;
+        
+    }
+    
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        // Names and owner are released only when A_0 is true.
+        if (A_0)
+        {
+            this.dex();
+        }
+    }
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
