@@ -775,7 +775,7 @@ namespace ExecutionLock
         public unsafe bool DoShowNormal()
         {
             Module1.ShowWindow((HWND__*) base.Handle.ToPointer(), 1);
-            Module1.brm(this.m_pLSOwner, (HWND__*) base.Handle.ToPointer(), true);
+            Module1.AttachWindow(this.m_pLSOwner, (HWND__*) base.Handle.ToPointer(), true);
             // The owner handles are taken over only when the window is in the normal state, not
             // while it is minimized or maximized.
             if (base.WindowState == FormWindowState.Normal)
@@ -937,7 +937,7 @@ namespace ExecutionLock
         public unsafe bool OnFacebook()
         {
             bool flag = Module1.bqz(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
-            Module1.bpa(100);
+            Module1.Sleep(100);
             return flag;
         }
 
@@ -945,7 +945,7 @@ namespace ExecutionLock
         public unsafe bool OnTwitter()
         {
             bool flag = Module1.bqz(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
-            Module1.bpa(100);
+            Module1.Sleep(100);
             return flag;
         }
 
@@ -1001,13 +1001,13 @@ namespace ExecutionLock
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnAbout()
         {
-            return Module1.bqo(this.m_pLSOwner, 0, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), false);
+            return Module1.bqo(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), false);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnHelp()
         {
-            return Module1.bqz(this.m_pLSOwner, Module1.XLS_PROGRAM_INFO_URL(this.m_pLSOwner, 0), true);
+            return Module1.bqz(this.m_pLSOwner, Module1.XLS_PROGRAM_INFO_URL(this.m_pLSOwner, null), true);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -1055,13 +1055,13 @@ namespace ExecutionLock
             if (bServiceStopVisible && Module1.brg(this.m_pLSOwner))
             {
                 Module1.bri(this.m_pLSOwner);
-                Module1.bpa(0x3e8);
+                Module1.Sleep(0x3e8);
                 this.progressBar.Value = 90;
                 Module1.brj(this.m_pLSOwner);
             }
             else
             {
-                Module1.bqt(this.m_pAPPBlocker->hEventExeLockSync, false);
+                Module1.SetHandleFlag(false, this.m_pAPPBlocker->hEventExeLockSync);
             }
             this.APMSaveWindowRect();
             this.progressBar.Value = this.progressBar.Maximum;
@@ -1183,7 +1183,7 @@ namespace ExecutionLock
             {
                 Module1.brj(this.m_pLSOwner);
             }
-            Module1.bpa(0x7d0);
+            Module1.Sleep(0x7d0);
             Module1.bkg(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
             this.toolStripServiceStart.Enabled = true;
             this.toolStripServiceStop.Enabled = true;
@@ -1203,7 +1203,7 @@ namespace ExecutionLock
                 if (pLink != null)
                 {
                     Module1.bqz(this.m_pLSOwner, pLink, false);
-                    Module1.bpa(100);
+                    Module1.Sleep(100);
                 }
                 Marshal.FreeHGlobal(new IntPtr(pLink));
             }
@@ -1393,7 +1393,7 @@ namespace ExecutionLock
 
         private unsafe void tbbtnSupport_Click(object sender, EventArgs e)
         {
-            Module1.bqz(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, 0), false);
+            Module1.bqz(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
         }
 
         private void splitterMain_SplitterMoved(object sender, SplitterEventArgs e)
@@ -1582,7 +1582,7 @@ namespace ExecutionLock
         private unsafe void btnNews_Click(object sender, EventArgs e)
         {
             Module1.bqz(this.m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(this.m_pLSOwner), false);
-            Module1.bpa(100);
+            Module1.Sleep(100);
         }
 
         private unsafe void toolStripButtonInfo_Click(object sender, EventArgs e)
@@ -1605,7 +1605,7 @@ namespace ExecutionLock
                         if (*pInfoLink != 0)
                         {
                             Module1.bqz(this.m_pLSOwner, pInfoLink, false);
-                            Module1.bpa(100);
+                            Module1.Sleep(100);
                         }
                     }
                 }
@@ -1715,7 +1715,7 @@ namespace ExecutionLock
                     tag = (TAPPItem)this.tvJobs.SelectedNode.Tag;
                     if (tag != null)
                     {
-                        if (tag.bValid && ((pExeLock = tag.pExeLock) != null) && Module1.bqv(this.m_pLSOwner, 0, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), Module1.XLS_BTN_RESTORE(this.m_pLSOwner), 0, 0, 0, 0, 0, 0, 0))
+                        if (tag.bValid && ((pExeLock = tag.pExeLock) != null) && Module1.ShowErrorDialog(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), Module1.XLS_BTN_RESTORE(this.m_pLSOwner), null, null, null, null, null, null, null))
                         {
                             this.DoSetEnabled(false);
                             Module1.ayu(this.m_pLSOwner, (uint)pExeLock->dwID1, 0);
@@ -1763,7 +1763,7 @@ namespace ExecutionLock
                                 do
                                 {
                                     this.progressBar.Value = (int)index;
-                                    Module1.bpa(0x19);
+                                    Module1.Sleep(0x19);
                                     TAPPItem item = (TAPPItem)nodes[(int)index].Tag;
                                     if (item != null && item.bValid)
                                     {
@@ -1826,7 +1826,7 @@ namespace ExecutionLock
                     tag = (TAPPItem)this.tvJobs.SelectedNode.Tag;
                     if (tag != null)
                     {
-                        if (tag.bValid && ((pExeLock = tag.pExeLock) != null) && Module1.bqv(this.m_pLSOwner, 0, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), Module1.XLS_BTN_RESTORE(this.m_pLSOwner), 0, 0, 0, 0, 0, 0, 0))
+                        if (tag.bValid && ((pExeLock = tag.pExeLock) != null) && Module1.ShowErrorDialog(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), Module1.XLS_BTN_RESTORE(this.m_pLSOwner), null, null, null, null, null, null, null))
                         {
                             Module1.ayu(this.m_pLSOwner, (uint)pExeLock->dwID1, 0);
                             this.OnUpdate();

@@ -3,6 +3,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 
 internal partial class Module1
 {
@@ -277,14 +281,27 @@ internal partial class Module1
 	internal unsafe static extern int QueryServiceConfig2A(SC_HANDLE__* p0, uint p1, byte* p2, uint p3, uint* p4);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern TLSStringList* CreateStringList(TLSStringList* p0, TLSOwner* p1);
+	internal unsafe static TLSStringList* CreateStringList(TLSStringList* p0, TLSOwner* p1)
+	{
+		if (p0 == null)
+		{
+			p0 = (TLSStringList*)Marshal.AllocHGlobal(sizeof(TLSStringList));
+			p0->hItems = GCHandle.ToIntPtr(GCHandle.Alloc(new List<IntPtr>()));
+		}
+		else
+		{
+			ClearStringList(p0);
+		}
+		return p0;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern uint GetStringListCount(TLSStringList* p0);
+	internal unsafe static uint GetStringListCount(TLSStringList* p0)
+	{
+		return (uint)StringListItems(p0).Count;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -302,15 +319,25 @@ internal partial class Module1
 	/// register.
 	/// </summary>
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool AddToStringList(TLSStringList* p0, sbyte* p1);
+	internal unsafe static bool AddToStringList(TLSStringList* p0, sbyte* p1)
+	{
+		if ((p0 == null) || (p1 == null))
+		{
+			return false;
+		}
+		StringListItems(p0).Add(Marshal.StringToHGlobalAnsi(Marshal.PtrToStringAnsi((IntPtr)p1)));
+		return true;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* GetStringListItem(TLSStringList* p0, uint p1);
+	internal unsafe static sbyte* GetStringListItem(TLSStringList* p0, uint p1)
+	{
+		List<IntPtr> items = StringListItems(p0);
+		return (p1 < items.Count) ? (sbyte*)items[(int)p1] : null;
+	}
 
 	/// <summary>
 	/// Returns a pointer into the C runtime's own environment copy, or null when the variable is
@@ -661,9 +688,11 @@ internal partial class Module1
 	/// tick, by default 15.625 ms, so Sleep(1) often lasts that long.
 	/// </summary>
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void Sleep(uint p0);
+	internal static void Sleep(uint p0)
+	{
+		Thread.Sleep((int)p0);
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -789,10 +818,28 @@ internal partial class Module1
 	internal unsafe static extern bool IsValidHandle(void* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool InitializeOwner(TLSOwner* p0);
+	internal unsafe static bool InitializeOwner(TLSOwner* p0)
+	{
+		if (p0 == null)
+		{
+			return false;
+		}
+		*p0 = default(TLSOwner);
+		p0->iRefCount = 1;
+		Dictionary<string, IntPtr> texts = new Dictionary<string, IntPtr>();
+		foreach (string sLine in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLock.lng")))
+		{
+			int iPos = sLine.IndexOf('=');
+			if (iPos > 0)
+			{
+				texts[sLine.Substring(0, iPos).Trim()] = Marshal.StringToHGlobalAnsi(sLine.Substring(iPos + 1).Trim());
+			}
+		}
+		p0->hTexts = GCHandle.ToIntPtr(GCHandle.Alloc(texts));
+		return true;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -813,9 +860,22 @@ internal partial class Module1
 	internal unsafe static extern bool QueryOwnerHandle(TLSOwner* p0, bool* p1, void** p2, bool* p3, uint p4);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void SetHandleFlag([MarshalAs(UnmanagedType.U1)] bool p0, void* p1);
+	internal unsafe static void SetHandleFlag([MarshalAs(UnmanagedType.U1)] bool p0, void* p1)
+	{
+		if (p1 != null)
+		{
+			EventWaitHandle hEvent = (EventWaitHandle)GCHandle.FromIntPtr((IntPtr)p1).Target;
+			if (p0)
+			{
+				hEvent.Set();
+			}
+			else
+			{
+				hEvent.Reset();
+			}
+		}
+	}
 
 	/// <summary>
 	/// Converts in place and returns the same pointer. If the upper bits of the pointer value are
@@ -926,9 +986,11 @@ internal partial class Module1
 	internal unsafe static extern bool GetToolsText(TLSTools* p0, uint p1, sbyte* p2, sbyte* p3);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_BZN_EXECUTIONLOCK(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_BZN_EXECUTIONLOCK(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_BZN_EXECUTIONLOCK");
+	}
 
 	/// <summary>
 	/// p1 becomes the exit code that GetExitCodeProcess reports. Termination finishes
@@ -1926,10 +1988,29 @@ internal partial class Module1
 	internal unsafe static extern bool WalkDirectory(TLSDirX* p0, TDirWalk p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool DoCloseLSNotifyThread(TLSOwner* p0, uint* p1);
+	internal unsafe static bool DoCloseLSNotifyThread(TLSOwner* p0, uint* p1)
+	{
+		if ((p1 == null) || (*p1 == 0))
+		{
+			return false;
+		}
+		Thread thread;
+		lock (NotifyThreads)
+		{
+			if (NotifyThreads.TryGetValue(*p1, out thread))
+			{
+				NotifyThreads.Remove(*p1);
+			}
+		}
+		if (thread != null)
+		{
+			thread.Join();
+		}
+		*p1 = 0;
+		return true;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1956,9 +2037,11 @@ internal partial class Module1
 	internal unsafe static extern bool CopyOwnerPath(TLSOwner* p0, sbyte* p1, sbyte* p2, [MarshalAs(UnmanagedType.U1)] bool p3);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_FACEBOOKLINK(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_FACEBOOKLINK(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_FACEBOOKLINK");
+	}
 
 	/// <summary>
 	/// Returns before the message is handled, so data that p2 or p3 point to must outlive the
@@ -2005,14 +2088,18 @@ internal partial class Module1
 	internal unsafe static extern int strcat_s(sbyte* p0, ulong p1, sbyte* p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_BTN_RESTORE(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_BTN_RESTORE(TLSOwner* p0)
+	{
+		return OwnerText(p0, "BTN_RESTORE");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_ENTFERNT(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_ENTFERNT(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_ENTFERNT");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2026,17 +2113,36 @@ internal partial class Module1
 	internal unsafe static extern sbyte* XLS_BTN_SCHLIESSEN(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_MAIL_Support(TLSOwner* p0, sbyte* p1);
+	internal unsafe static sbyte* XLS_MAIL_Support(TLSOwner* p0, sbyte* p1)
+	{
+		return OwnerText(p0, "MAIL_Support");
+	}
 
 	/// <summary>
 	/// The result tells whether the window was visible before, not whether the call worked.
 	/// </summary>
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int ShowWindow(HWND__* p0, int p1);
+	internal unsafe static int ShowWindow(HWND__* p0, int p1)
+	{
+		Form form = Control.FromHandle((IntPtr)p0) as Form;
+		if (form == null)
+		{
+			return 0;
+		}
+		int iWasVisible = form.Visible ? 1 : 0;
+		if (p1 == 0)
+		{
+			form.Hide();
+		}
+		else
+		{
+			form.WindowState = FormWindowState.Normal;
+			form.Show();
+		}
+		return iWasVisible;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2044,15 +2150,19 @@ internal partial class Module1
 	internal unsafe static extern sbyte* XLS_BTN_SUPPORT(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_TWITTERLINK(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_TWITTERLINK(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_TWITTERLINK");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool ShowErrorDialog(TLSOwner* p0, HWND__* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte* p5, sbyte* p6, bool* p7, sbyte* p8, sbyte* p9, TLSErrorInf* p10);
+	internal unsafe static bool ShowErrorDialog(TLSOwner* p0, HWND__* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte* p5, sbyte* p6, bool* p7, sbyte* p8, sbyte* p9, TLSErrorInf* p10)
+	{
+		return MessageBox.Show(Marshal.PtrToStringAnsi((IntPtr)p3), Marshal.PtrToStringAnsi((IntPtr)p2), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2069,9 +2179,11 @@ internal partial class Module1
 	internal unsafe static extern int GetWindowTextA(HWND__* p0, sbyte* p1, int p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_DEAKTIVIERT(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_DEAKTIVIERT(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_DEAKTIVIERT");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2162,16 +2274,32 @@ internal partial class Module1
 	internal unsafe static extern bool CheckOwnerState11(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool WriteNumberSet(TLSOwner* p0, sbyte* p1, uint p2, uint p3, uint p4, uint p5, uint p6);
+	internal unsafe static bool WriteNumberSet(TLSOwner* p0, sbyte* p1, uint p2, uint p3, uint p4, uint p5, uint p6)
+	{
+		Microsoft.Win32.Registry.SetValue(SettingsKey, Marshal.PtrToStringAnsi((IntPtr)p1), string.Join(",", p2, p3, p4, p5, p6));
+		return true;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool ReadNumberSet(TLSOwner* p0, sbyte* p1, uint* p2, uint* p3, uint* p4, uint* p5, uint* p6);
+	internal unsafe static bool ReadNumberSet(TLSOwner* p0, sbyte* p1, uint* p2, uint* p3, uint* p4, uint* p5, uint* p6)
+	{
+		string sNumbers = Microsoft.Win32.Registry.GetValue(SettingsKey, Marshal.PtrToStringAnsi((IntPtr)p1), null) as string;
+		string[] numbers = (sNumbers != null) ? sNumbers.Split(',') : new string[0];
+		if (numbers.Length != 5)
+		{
+			return false;
+		}
+		*p2 = uint.Parse(numbers[0]);
+		*p3 = uint.Parse(numbers[1]);
+		*p4 = uint.Parse(numbers[2]);
+		*p5 = uint.Parse(numbers[3]);
+		*p6 = uint.Parse(numbers[4]);
+		return true;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2179,9 +2307,11 @@ internal partial class Module1
 	internal unsafe static extern int SetWindowTextA(HWND__* p0, sbyte* p1);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_AKTIVIERT(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_AKTIVIERT(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_AKTIVIERT");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2194,9 +2324,11 @@ internal partial class Module1
 	internal unsafe static extern sbyte* XLS_INFO_PROCESS_DATA(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_PROGRAM_INFO_URL(TLSOwner* p0, sbyte* p1);
+	internal unsafe static sbyte* XLS_PROGRAM_INFO_URL(TLSOwner* p0, sbyte* p1)
+	{
+		return OwnerText(p0, "PROGRAM_INFO_URL");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2220,21 +2352,38 @@ internal partial class Module1
 	internal unsafe static extern bool XLS_IsTrialOK(TLSOwner* p0, sbyte* p1);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_INFO_APPBLOCKER(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_INFO_APPBLOCKER(TLSOwner* p0)
+	{
+		return OwnerText(p0, "INFO_APPBLOCKER");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool AttachWindow(TLSOwner* p0, HWND__* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal unsafe static bool AttachWindow(TLSOwner* p0, HWND__* p1, [MarshalAs(UnmanagedType.U1)] bool p2)
+	{
+		if (p0 == null)
+		{
+			return false;
+		}
+		p0->hWndProgram = p1;
+		Form form = Control.FromHandle((IntPtr)p1) as Form;
+		if (p2 && (form != null))
+		{
+			form.Activate();
+		}
+		return true;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool XLS_IsRegOK(TLSOwner* p0, sbyte* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal unsafe static bool XLS_IsRegOK(TLSOwner* p0, sbyte* p1, [MarshalAs(UnmanagedType.U1)] bool p2)
+	{
+		// No key exists and no licence server answers, so no owner is ever registered.
+		return false;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2291,9 +2440,11 @@ internal partial class Module1
 	internal unsafe static extern HWND__* GetDesktopWindow();
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_ASK_EXECUTE_AS_ADMIN(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_ASK_EXECUTE_AS_ADMIN(TLSOwner* p0)
+	{
+		return OwnerText(p0, "ASK_EXECUTE_AS_ADMIN");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2302,14 +2453,18 @@ internal partial class Module1
 	internal unsafe static extern bool LS_TRACE_CLOSE(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_NEWSLETTERLINK(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_NEWSLETTERLINK(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_NEWSLETTERLINK");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_BTN_LIZENZ_NOW(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_BTN_LIZENZ_NOW(TLSOwner* p0)
+	{
+		return OwnerText(p0, "BTN_LIZENZ_NOW");
+	}
 
 	/// <summary>
 	/// The position is in screen coordinates.
@@ -2400,9 +2555,11 @@ internal partial class Module1
 	internal unsafe static extern uint GetStringListSize(TLSStringList* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_APPBLOCK_RISKLVL_2(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_APPBLOCK_RISKLVL_2(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_APPBLOCK_RISKLVL_2");
+	}
 
 	/// <summary>
 	/// When the value is cut off, returns p4 - 1. A file name without a path in p5 is looked up in
@@ -2465,9 +2622,11 @@ internal partial class Module1
 	internal unsafe static extern bool ReleaseTools(TZenritorTools* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_BTN_BZN_PROCESSES(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_BTN_BZN_PROCESSES(TLSOwner* p0)
+	{
+		return OwnerText(p0, "BTN_BZN_PROCESSES");
+	}
 
 	/// <summary>
 	/// Same size rules as GetShortPathNameA. The path must exist.
@@ -2478,9 +2637,11 @@ internal partial class Module1
 	internal unsafe static extern uint GetLongPathNameA(sbyte* p0, sbyte* p1, uint p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_UNKNOWN(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_UNKNOWN(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_UNKNOWN");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2493,9 +2654,11 @@ internal partial class Module1
 	internal unsafe static extern sbyte* XLS_TXT_INFO_APP_DRIVERS(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_INFO_APP_ANTISPY(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_INFO_APP_ANTISPY(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_INFO_APP_ANTISPY");
+	}
 
 	/// <summary>
 	/// Returns the local wall-clock time, which can jump with zone or daylight-saving changes.
@@ -2532,10 +2695,13 @@ internal partial class Module1
 	internal unsafe static extern sbyte* XLS_INFO_INIT(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool ShowInfoDialog(TLSOwner* p0, HWND__* p1, sbyte* p2, sbyte* p3, sbyte* p4);
+	internal unsafe static bool ShowInfoDialog(TLSOwner* p0, HWND__* p1, sbyte* p2, sbyte* p3, sbyte* p4)
+	{
+		MessageBox.Show(Marshal.PtrToStringAnsi((IntPtr)p3), Marshal.PtrToStringAnsi((IntPtr)p2), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		return true;
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2544,14 +2710,18 @@ internal partial class Module1
 	internal unsafe static extern bool ShowUpdateDialog(TLSOwner* p0, HWND__* p1, [MarshalAs(UnmanagedType.U1)] bool p2, sbyte* p3, sbyte* p4);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_PROGRAM_UPDATE_INFO(TLSOwner* p0, sbyte* p1);
+	internal unsafe static sbyte* XLS_PROGRAM_UPDATE_INFO(TLSOwner* p0, sbyte* p1)
+	{
+		return OwnerText(p0, "PROGRAM_UPDATE_INFO");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_INFO_NOUPDATEAVAIBLE(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_INFO_NOUPDATEAVAIBLE(TLSOwner* p0)
+	{
+		return OwnerText(p0, "INFO_NOUPDATEAVAIBLE");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2648,9 +2818,11 @@ internal partial class Module1
 	internal unsafe static extern int GetLocaleInfoA(uint p0, uint p1, sbyte* p2, int p3);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_APPBLOCK_RISKLVL_1(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_APPBLOCK_RISKLVL_1(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_APPBLOCK_RISKLVL_1");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2699,9 +2871,11 @@ internal partial class Module1
 	internal unsafe static extern bool CheckOwnerState14(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_HTTP_Zenritor(TLSOwner* p0, sbyte* p1);
+	internal unsafe static sbyte* XLS_HTTP_Zenritor(TLSOwner* p0, sbyte* p1)
+	{
+		return OwnerText(p0, "HTTP_PRIVACY");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2769,14 +2943,18 @@ internal partial class Module1
 	internal unsafe static extern sbyte* XLS_TXT_INFO_APP_EXECUTED(TLSOwner* p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_ASK_UPDATE(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_ASK_UPDATE(TLSOwner* p0)
+	{
+		return OwnerText(p0, "ASK_UPDATE");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern sbyte* XLS_TXT_APPBLOCK_RISKLVL_3(TLSOwner* p0);
+	internal unsafe static sbyte* XLS_TXT_APPBLOCK_RISKLVL_3(TLSOwner* p0)
+	{
+		return OwnerText(p0, "TXT_APPBLOCK_RISKLVL_3");
+	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
