@@ -25,7 +25,9 @@ namespace ExecutionLock.Tests
         /// <summary>The text of every message box, in order.</summary>
         public readonly List<string> Dialogs = new List<string>();
         public DialogResult Answer = DialogResult.No;
-        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+        /// <summary>One answerer for the whole run, answering for the window that runs now.</summary>
+        private static readonly System.Windows.Forms.Timer Answerer = new System.Windows.Forms.Timer { Interval = 50 };
+        private static App current;
 
         static App()
         {
@@ -33,6 +35,7 @@ namespace ExecutionLock.Tests
             Directory.CreateDirectory(sBin);
             File.WriteAllText(Path.Combine(sBin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + OpenedFile + "\"\n");
             Process.Start("chmod", "+x " + Path.Combine(sBin, "xdg-open")).WaitForExit();
+            Answerer.Tick += (s, e) => current.AnswerDialogs();
             Environment.SetEnvironmentVariable("PATH", sBin + ":" + Environment.GetEnvironmentVariable("PATH"));
         }
 
@@ -49,8 +52,8 @@ namespace ExecutionLock.Tests
             }
             File.Delete(OpenedFile);
             this.Form = Program.CreateMainWindow();
-            this.answerer.Tick += (s, e) => this.AnswerDialogs();
-            this.answerer.Start();
+            current = this;
+            Answerer.Start();
             this.Form.Show();
             Pump(() => this.Tree.Nodes.Count > 0);
         }
@@ -143,7 +146,6 @@ namespace ExecutionLock.Tests
                 this.Form.Close();
             }
             Program.ReleaseMainWindow(this.Form);
-            this.answerer.Dispose();
         }
     }
 }

@@ -140,6 +140,9 @@ namespace ExecutionLock
         /// </summary>
         private unsafe void btu()
         {
+            // Mono's tree still draws its selected node while it loses the focus, so the nodes go
+            // before the image lists that they show.
+            this.tvJobs.Nodes.Clear();
             if (this.components != null)
             {
                 this.components.Dispose();

@@ -322,6 +322,8 @@ internal partial class Module1
 	private unsafe static void AddAPPTreeRoot(TreeView tree, APPBlockerData data, uint dwType, sbyte* pName, List<IntPtr> entries)
 	{
 		TreeNode root = new TreeNode(AnsiText(pName), 0, 0);
+		// Mono's TreeView looks a state image up by a null key, and fails, unless the key is empty.
+		root.StateImageKey = string.Empty;
 		root.Tag = new TAPPItem { bValid = true, dwType = dwType };
 		tree.Nodes.Add(root);
 		foreach (IntPtr pEntry in entries)
@@ -332,6 +334,7 @@ internal partial class Module1
 			TreeNode node = new TreeNode(AnsiText(pExeLock->szName), iImage, iImage);
 			node.Name = AnsiText(pExeLock->szPath);
 			node.ToolTipText = node.Name;
+			node.StateImageKey = string.Empty;
 			if (dwType >= 7)
 			{
 				node.StateImageIndex = pExeLock->iState;
