@@ -76,6 +76,9 @@ namespace ExecutionLock.Tests
                 Registry.SetValue(AdvertisingKey, "Enabled", 0);
                 Assert.True(Module1.bkd(app.Blocker, app.Tree, app.Tree.SelectedNode, app.Details, true));
                 Assert.Contains("State: Deactivated", app.Details.Text);
+                app.Details.Select(5, 3);
+                Module1.bkd(app.Blocker, app.Tree, app.Tree.SelectedNode, app.Details, true);
+                Assert.Equal(5, app.Details.SelectionStart);
                 app.Select(app.Root(7));
                 Assert.Contains("Entries: 4", app.Details.Text);
                 Assert.Contains("Deactivated: 1", app.Details.Text);
@@ -141,6 +144,13 @@ namespace ExecutionLock.Tests
                 app.Click("btnSearch");
                 Assert.Equal(101, app.Form.m_pFoundNodes.Count(n => n != null));
                 Assert.Equal("hit 100", app.Form.m_pFoundNodes[100].Text);
+                TreeNode root = AddNode(app.Tree.Nodes, "guard");
+                AddNode(root.Nodes, "guard child");
+                IntPtr pText = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("guard");
+                app.Form.CallFindRecursive(app.Tree, (sbyte*)pText, null);
+                app.Form.SetFindRecursive(root, (sbyte*)pText, null);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pText);
+                Assert.Equal(new[] { "guard", "guard child" }, app.Form.m_pFoundNodes.TakeWhile(n => n != null).Select(n => n.Text));
                 search.Text = AdvertisingKey;
                 app.Call("cmbSearch_TextUpdate", search, EventArgs.Empty);
                 app.Click("btnSearch");
@@ -278,7 +288,6 @@ namespace ExecutionLock.Tests
             using (App app = new App())
             {
                 TreeView tree = app.Tree;
-                MethodInvoker drop = null;
                 DataObject missing = new DataObject(DataFormats.FileDrop, new[] { sSleep + ".missing" });
                 typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree, new object[] { new DragEventArgs(missing, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
                 Assert.False(Module1.bkj(app.Blocker, app.Form.m_pLSDragList));
@@ -290,7 +299,6 @@ namespace ExecutionLock.Tests
                 {
                     Assert.True(sleep.WaitForExit(5000));
                 }
-                Assert.Null(drop);
             }
         }
 
