@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -29,8 +30,13 @@ namespace ExecutionLock.Tests
         private static readonly System.Windows.Forms.Timer Answerer = new System.Windows.Forms.Timer { Interval = 50 };
         private static App current;
 
+        public static readonly string VersionFile = Path.Combine(Home, "version.txt");
+
         static App()
         {
+            // The run points the update address at this machine.
+            string sTexts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLock.lng");
+            File.WriteAllText(sTexts, Regex.Replace(File.ReadAllText(sTexts), "PROGRAM_UPDATE_INFO=.*", "PROGRAM_UPDATE_INFO=file://" + VersionFile));
             string sBin = Path.Combine(Home, "bin");
             Directory.CreateDirectory(sBin);
             File.WriteAllText(Path.Combine(sBin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + OpenedFile + "\"\n");

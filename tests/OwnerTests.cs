@@ -136,31 +136,21 @@ namespace ExecutionLock.Tests
         [Fact]
         public void UpdateCheckOffersNewerVersionsAndSaysWhenThereIsNone()
         {
-            string sVersionFile = Path.Combine(App.Home, "version.txt");
-            string sTexts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLock.lng");
-            string sShipped = File.ReadAllText(sTexts);
-            File.WriteAllText(sTexts, sShipped.Replace("PROGRAM_UPDATE_INFO=https://www.example.com/version.txt", "PROGRAM_UPDATE_INFO=file://" + sVersionFile));
-            try
+            File.WriteAllText(App.VersionFile, typeof(Program).Assembly.GetName().Version + "\n");
+            using (App app = new App())
             {
-                File.WriteAllText(sVersionFile, typeof(Program).Assembly.GetName().Version + "\n");
-                using (App app = new App())
-                {
-                    int iDialogs = app.Dialogs.Count;
-                    Assert.False(Module1.bkl(app.Blocker, false));
-                    Assert.Equal(iDialogs, app.Dialogs.Count);
-                    app.Click("tbbtnChkUpdate");
-                    Assert.Equal("You have the newest version.", app.Dialogs.Last());
-                    File.WriteAllText(sVersionFile, "99.0\n");
-                    app.Answer = DialogResult.Yes;
-                    Assert.True(Module1.bkl(app.Blocker, false));
-                    Assert.Equal("A newer version is available. Open the download page?", app.Dialogs.Last());
-                    Assert.Equal(new[] { "https://www.example.com/download" }, App.OpenedLinks());
-                }
+                int iDialogs = app.Dialogs.Count;
+                Assert.False(Module1.bkl(app.Blocker, false));
+                Assert.Equal(iDialogs, app.Dialogs.Count);
+                app.Click("tbbtnChkUpdate");
+                Assert.Equal("You have the newest version.", app.Dialogs.Last());
+                File.WriteAllText(App.VersionFile, "99.0\n");
+                app.Answer = DialogResult.Yes;
+                Assert.True(Module1.bkl(app.Blocker, false));
+                Assert.Equal("A newer version is available. Open the download page?", app.Dialogs.Last());
+                Assert.Equal(new[] { "https://www.example.com/download" }, App.OpenedLinks());
             }
-            finally
-            {
-                File.WriteAllText(sTexts, sShipped);
-            }
+            File.Delete(App.VersionFile);
         }
 
         [Fact]
