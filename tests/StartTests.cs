@@ -14,7 +14,7 @@ namespace ExecutionLock.Tests
                 Assert.Equal(new[] { "Programs", "AntiSpy" }, app.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.All(app.Tree.Nodes.Cast<TreeNode>(), root => Assert.NotEmpty(root.Nodes));
                 Assert.Contains("This copy is not registered. Open the order page now?", app.Dialogs);
-                Assert.Empty(Texts(app.Form).Where(t => t.StartsWith("1") && (t.Length > 1)));
+                Assert.DoesNotContain(Texts(app.Form), t => t.StartsWith("1") && (t.Length > 1));
             }
         }
 
