@@ -101,7 +101,7 @@ internal partial class Module1
 		{
 			return false;
 		}
-		string sLink = Marshal.PtrToStringAnsi((IntPtr)pLink);
+		string sLink = AnsiText(pLink);
 		try
 		{
 			Process.Start(new ProcessStartInfo(sLink) { UseShellExecute = true });
@@ -127,7 +127,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bool bqo(TLSOwner* p0, HWND__* p1, sbyte* pProgramName, bool p3)
 	{
-		string sAbout = Marshal.PtrToStringAnsi((IntPtr)pProgramName) + " " + typeof(Module1).Assembly.GetName().Version;
+		string sAbout = AnsiText(pProgramName) + " " + typeof(Module1).Assembly.GetName().Version;
 		sbyte* pAbout = (sbyte*)Marshal.StringToHGlobalAnsi(sAbout);
 		bool flag = ShowInfoDialog(p0, p1, pProgramName, pAbout, null);
 		Marshal.FreeHGlobal((IntPtr)pAbout);
@@ -265,7 +265,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bool box(sbyte* pText, sbyte* pPattern, int p2, bool p3, bool p4)
 	{
-		return Marshal.PtrToStringAnsi((IntPtr)pText).IndexOf(Marshal.PtrToStringAnsi((IntPtr)pPattern), StringComparison.OrdinalIgnoreCase) >= 0;
+		return AnsiText(pText).IndexOf(AnsiText(pPattern), StringComparison.OrdinalIgnoreCase) >= 0;
 	}
 
 	internal unsafe static List<IntPtr> StringListItems(TLSStringList* p0)

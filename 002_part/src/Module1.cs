@@ -327,7 +327,7 @@ internal partial class Module1
 		{
 			return false;
 		}
-		StringListItems(p0).Add(Marshal.StringToHGlobalAnsi(Marshal.PtrToStringAnsi((IntPtr)p1)));
+		StringListItems(p0).Add(Marshal.StringToHGlobalAnsi(AnsiText(p1)));
 		return true;
 	}
 
@@ -2161,7 +2161,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ShowErrorDialog(TLSOwner* p0, HWND__* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte* p5, sbyte* p6, bool* p7, sbyte* p8, sbyte* p9, TLSErrorInf* p10)
 	{
-		return MessageBox.Show(Marshal.PtrToStringAnsi((IntPtr)p3), Marshal.PtrToStringAnsi((IntPtr)p2), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+		return MessageBox.Show(AnsiText(p3), AnsiText(p2), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 	}
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -2278,7 +2278,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool WriteNumberSet(TLSOwner* p0, sbyte* p1, uint p2, uint p3, uint p4, uint p5, uint p6)
 	{
-		Microsoft.Win32.Registry.SetValue(SettingsKey, Marshal.PtrToStringAnsi((IntPtr)p1), string.Join(",", p2, p3, p4, p5, p6));
+		Microsoft.Win32.Registry.SetValue(SettingsKey, AnsiText(p1), string.Join(",", p2, p3, p4, p5, p6));
 		return true;
 	}
 
@@ -2287,7 +2287,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ReadNumberSet(TLSOwner* p0, sbyte* p1, uint* p2, uint* p3, uint* p4, uint* p5, uint* p6)
 	{
-		string sNumbers = Microsoft.Win32.Registry.GetValue(SettingsKey, Marshal.PtrToStringAnsi((IntPtr)p1), null) as string;
+		string sNumbers = Microsoft.Win32.Registry.GetValue(SettingsKey, AnsiText(p1), null) as string;
 		string[] numbers = (sNumbers != null) ? sNumbers.Split(',') : new string[0];
 		if (numbers.Length != 5)
 		{
@@ -2699,7 +2699,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ShowInfoDialog(TLSOwner* p0, HWND__* p1, sbyte* p2, sbyte* p3, sbyte* p4)
 	{
-		MessageBox.Show(Marshal.PtrToStringAnsi((IntPtr)p3), Marshal.PtrToStringAnsi((IntPtr)p2), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		MessageBox.Show(AnsiText(p3), AnsiText(p2), MessageBoxButtons.OK, MessageBoxIcon.Information);
 		return true;
 	}
 
