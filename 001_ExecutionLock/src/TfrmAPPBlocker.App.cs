@@ -44,6 +44,7 @@ namespace ExecutionLock
             }
             Marshal.FreeHGlobal((IntPtr)pName);
             this.DoReplaceTexts(base.Controls);
+            this.m_curColor = this.tvJobs.BackColor;
             this.m_pLSOwner->bMainWindowUp = 1;
             // Mono hands dropped files to the DragDrop event, not as a window message.
             base.AllowDrop = true;
