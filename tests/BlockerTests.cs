@@ -204,9 +204,9 @@ namespace ExecutionLock.Tests
             {
                 Registry.SetValue(AdvertisingKey, "Enabled", 1);
                 app.Select(app.Entry(7, "Advertising ID"));
-                Color treeColor = app.Get<TreeView>("tvJobs").BackColor;
+                Color treeColor = app.Tree.BackColor;
                 app.Click("btnActivateAntiSpy");
-                Assert.Equal(treeColor, app.Get<TreeView>("tvJobs").BackColor);
+                Assert.Equal(treeColor, app.Tree.BackColor);
                 Assert.Equal(0, Registry.GetValue(AdvertisingKey, "Enabled", null));
                 Assert.Equal(2, app.Entry(7, "Advertising ID").StateImageIndex);
                 app.Click("btnDeActivateAntiSpy");
