@@ -60,7 +60,7 @@ internal partial class Module1
 	{
 		TExeLock* pExeLock = (TExeLock*)Marshal.AllocHGlobal(sizeof(TExeLock));
 		*pExeLock = default(TExeLock);
-		pExeLock->dwID1 = iID;
+		pExeLock->dwID = iID;
 		pExeLock->dwType = dwType;
 		pExeLock->iState = 1;
 		pExeLock->iMark = 9;
@@ -77,7 +77,7 @@ internal partial class Module1
 		TAPPBlocker* pAPPBlocker = (TAPPBlocker*)Marshal.AllocHGlobal(sizeof(TAPPBlocker));
 		*pAPPBlocker = default(TAPPBlocker);
 		pAPPBlocker->pLSOwner = p0;
-		qtt(p0);
+		AddOwnerRef(p0);
 		pAPPBlocker->bIsOwnerAdmin = IsAdministrator() ? (byte)1 : (byte)0;
 		APPBlockerData data = new APPBlockerData();
 		data.bSuperUser = Convert.ToInt32(Registry.GetValue(SettingsKey, "SuperUser", 0) ?? 0) != 0;
@@ -117,7 +117,7 @@ internal partial class Module1
 		((EventWaitHandle)hEvent.Target).Close();
 		hEvent.Free();
 		GCHandle.FromIntPtr(p0->hEntries).Free();
-		qtu(p0->pLSOwner);
+		ReleaseOwnerRef(p0->pLSOwner);
 		Marshal.FreeHGlobal((IntPtr)p0);
 	}
 
@@ -137,7 +137,7 @@ internal partial class Module1
 		using (TAPPXML xml = new TAPPXML())
 		{
 			xml.m_pLSOwner = p0;
-			qtt(p0);
+			AddOwnerRef(p0);
 			xml.m_XmlNodeTag = "Entry";
 			xml.m_XmlNodeTextAtt = "Text";
 			xml.m_XmlNodeTagAtt = "Tag";
@@ -193,7 +193,7 @@ internal partial class Module1
 			if (data.KnownPrograms.TryGetValue(Path.GetFileName(sPath), out pKnown))
 			{
 				*pExeLock = *(TExeLock*)pKnown;
-				pExeLock->dwID1 = ProgramID(sPath);
+				pExeLock->dwID = ProgramID(sPath);
 			}
 			SetExeLockText(pExeLock->szPath, 1024, sPath);
 			pEntry = (IntPtr)pExeLock;
@@ -341,7 +341,7 @@ internal partial class Module1
 			}
 			node.Tag = new TAPPItem { bValid = true, pExeLock = pExeLock, dwType = dwType };
 			root.Nodes.Add(node);
-			if (pExeLock->dwID1 == data.iSelectedID)
+			if (pExeLock->dwID == data.iSelectedID)
 			{
 				tree.SelectedNode = node;
 			}
@@ -359,7 +359,7 @@ internal partial class Module1
 	/// <summary>
 	/// Keeps the marks, the expanded roots and the selected entry for the next rebuild.
 	/// </summary>
-	internal unsafe static bool bjp(TAPPBlocker* p0, TreeView tree)
+	internal unsafe static bool KeepAPPTreeState(TAPPBlocker* p0, TreeView tree)
 	{
 		APPBlockerData data = BlockerData(p0);
 		data.ExpandedTypes.Clear();
@@ -371,18 +371,18 @@ internal partial class Module1
 			}
 			foreach (TreeNode node in root.Nodes)
 			{
-				bkf(p0, tree, node, false);
+				SelectAPPItem(p0, tree, node, false);
 			}
 		}
 		data.iSelectedID = 0;
-		bkf(p0, tree, tree.SelectedNode, false);
+		SelectAPPItem(p0, tree, tree.SelectedNode, false);
 		return true;
 	}
 
 	/// <summary>
 	/// Takes the node's mark from its image into its entry, and makes it the current entry.
 	/// </summary>
-	internal unsafe static bool bkf(TAPPBlocker* p0, TreeView tree, TreeNode node, bool bIsNew)
+	internal unsafe static bool SelectAPPItem(TAPPBlocker* p0, TreeView tree, TreeNode node, bool bIsNew)
 	{
 		TAPPItem item = (node != null) ? (node.Tag as TAPPItem) : null;
 		if ((item == null) || !item.bValid)
@@ -394,7 +394,7 @@ internal partial class Module1
 			item.pExeLock->iMark = node.ImageIndex;
 			node.SelectedImageIndex = node.ImageIndex;
 		}
-		BlockerData(p0).iSelectedID = (item.pExeLock != null) ? item.pExeLock->dwID1 : (int)item.dwType;
+		BlockerData(p0).iSelectedID = (item.pExeLock != null) ? item.pExeLock->dwID : (int)item.dwType;
 		return true;
 	}
 
@@ -407,7 +407,7 @@ internal partial class Module1
 	/// Writes the details of the node's entry, or of its category, into the text box; a refresh
 	/// rewrites the text only when it changed.
 	/// </summary>
-	internal unsafe static bool bkd(TAPPBlocker* p0, TreeView tree, TreeNode node, RichTextBox richText, bool bRefresh)
+	internal unsafe static bool ShowAPPItemInfo(TAPPBlocker* p0, TreeView tree, TreeNode node, RichTextBox richText, bool bRefresh)
 	{
 		TAPPItem item = (node != null) ? (node.Tag as TAPPItem) : null;
 		if ((item == null) || !item.bValid)
@@ -475,14 +475,14 @@ internal partial class Module1
 	{
 		if (pExeLock->dwType == 1)
 		{
-			WriteBackedUpValue(pExeLock->dwID1, 1, ProgramsKey, AnsiText(pExeLock->szPath), bActivate ? 1 : 2);
+			WriteBackedUpValue(pExeLock->dwID, 1, ProgramsKey, AnsiText(pExeLock->szPath), bActivate ? 1 : 2);
 			LoadPrograms(p0);
 			SetHandleFlag(true, p0->hEventExeLockSync);
 			return true;
 		}
 		string sValue = AnsiText(bActivate ? pExeLock->szDefaultValue : pExeLock->szProtectedValue);
 		int iValue;
-		WriteBackedUpValue(pExeLock->dwID1, pExeLock->dwType, AnsiText(pExeLock->szPath), AnsiText(pExeLock->szValueName), int.TryParse(sValue, out iValue) ? (object)iValue : sValue);
+		WriteBackedUpValue(pExeLock->dwID, pExeLock->dwType, AnsiText(pExeLock->szPath), AnsiText(pExeLock->szValueName), int.TryParse(sValue, out iValue) ? (object)iValue : sValue);
 		ReadSettingState(pExeLock);
 		return true;
 	}
@@ -490,16 +490,16 @@ internal partial class Module1
 	/// <summary>
 	/// Shows the service item that applies: start for a stopped service, stop for a running one.
 	/// </summary>
-	internal unsafe static bool bkg(TAPPBlocker* p0, ToolStripMenuItem start, ToolStripMenuItem stop)
+	internal unsafe static bool UpdateServiceItems(TAPPBlocker* p0, ToolStripMenuItem start, ToolStripMenuItem stop)
 	{
-		bool bInstalled = brg(p0->pLSOwner);
-		bool bRunning = bInstalled && brh(p0->pLSOwner);
+		bool bInstalled = IsServiceInstalled(p0->pLSOwner);
+		bool bRunning = bInstalled && IsServiceRunning(p0->pLSOwner);
 		start.Visible = bInstalled && !bRunning;
 		stop.Visible = bRunning;
 		return bInstalled;
 	}
 
-	internal unsafe static bool bki(TAPPBlocker* p0)
+	internal unsafe static bool IsSuperUser(TAPPBlocker* p0)
 	{
 		return BlockerData(p0).bSuperUser;
 	}
@@ -507,7 +507,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets and keeps the super-user mode, and returns it.
 	/// </summary>
-	internal unsafe static bool bkh(TAPPBlocker* p0, bool bSuperUser)
+	internal unsafe static bool SetSuperUser(TAPPBlocker* p0, bool bSuperUser)
 	{
 		BlockerData(p0).bSuperUser = bSuperUser;
 		Registry.SetValue(SettingsKey, "SuperUser", bSuperUser ? 1 : 0);
@@ -517,7 +517,7 @@ internal partial class Module1
 	/// <summary>
 	/// Adds each dropped file that exists as a locked program; false when none was added.
 	/// </summary>
-	internal unsafe static bool bkj(TAPPBlocker* p0, TLSStringList* pFiles)
+	internal unsafe static bool AddDroppedFiles(TAPPBlocker* p0, TLSStringList* pFiles)
 	{
 		bool bAdded = false;
 		for (uint i = 0; i < GetStringListCount(pFiles); i++)
@@ -542,7 +542,7 @@ internal partial class Module1
 	/// Reads the update address, whose first line names the newest version, and offers the
 	/// download page when it is newer. Only a manual check says that there is none.
 	/// </summary>
-	internal unsafe static bool bkl(TAPPBlocker* p0, bool bManual)
+	internal unsafe static bool CheckForUpdate(TAPPBlocker* p0, bool bManual)
 	{
 		TLSOwner* pLSOwner = p0->pLSOwner;
 		Version newest = null;
@@ -564,7 +564,7 @@ internal partial class Module1
 		{
 			if (ShowErrorDialog(pLSOwner, null, XLS_TXT_BZN_EXECUTIONLOCK(pLSOwner), XLS_ASK_UPDATE(pLSOwner), null, null, null, null, null, null, null))
 			{
-				bqz(pLSOwner, OwnerText(pLSOwner, "HTTP_DOWNLOAD"), false);
+				OpenLink(pLSOwner, OwnerText(pLSOwner, "HTTP_DOWNLOAD"), false);
 			}
 			return true;
 		}

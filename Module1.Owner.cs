@@ -56,7 +56,7 @@ internal partial class Module1
 	/// <summary>
 	/// Takes a reference on the owner.
 	/// </summary>
-	internal unsafe static int qtt(TLSOwner* p0)
+	internal unsafe static int AddOwnerRef(TLSOwner* p0)
 	{
 		return Interlocked.Increment(ref p0->iRefCount);
 	}
@@ -64,7 +64,7 @@ internal partial class Module1
 	/// <summary>
 	/// Gives a reference back; the last one frees the owner with its texts.
 	/// </summary>
-	internal unsafe static int qtu(TLSOwner* p0)
+	internal unsafe static int ReleaseOwnerRef(TLSOwner* p0)
 	{
 		int iRefCount = Interlocked.Decrement(ref p0->iRefCount);
 		if (iRefCount == 0)
@@ -81,17 +81,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TAPPXML's name for giving a reference back.
-	/// </summary>
-	internal unsafe static int cja(TLSOwner* p0)
-	{
-		return qtu(p0);
-	}
-
-	/// <summary>
 	/// Opens the link with the shell; a missing link opens the home page when bHomepage is set.
 	/// </summary>
-	internal unsafe static bool bqz(TLSOwner* p0, sbyte* pLink, bool bHomepage)
+	internal unsafe static bool OpenLink(TLSOwner* p0, sbyte* pLink, bool bHomepage)
 	{
 		if (((pLink == null) || (*pLink == 0)) && bHomepage)
 		{
@@ -125,7 +117,7 @@ internal partial class Module1
 	/// <summary>
 	/// The About box: program name and version.
 	/// </summary>
-	internal unsafe static bool bqo(TLSOwner* p0, HWND__* p1, sbyte* pProgramName, bool p3)
+	internal unsafe static bool ShowAboutDialog(TLSOwner* p0, HWND__* p1, sbyte* pProgramName, bool p3)
 	{
 		string sAbout = AnsiText(pProgramName) + " " + typeof(Module1).Assembly.GetName().Version;
 		sbyte* pAbout = (sbyte*)Marshal.StringToHGlobalAnsi(sAbout);
@@ -141,7 +133,7 @@ internal partial class Module1
 	{
 		if (!XLS_IsRegOK(p0, null, p2) && ShowErrorDialog(p0, null, XLS_TXT_BZN_EXECUTIONLOCK(p0), XLS_BTN_LIZENZ_NOW(p0), null, null, null, null, null, null, null))
 		{
-			bqz(p0, OwnerText(p0, "HTTP_ORDER"), false);
+			OpenLink(p0, OwnerText(p0, "HTTP_ORDER"), false);
 		}
 		return XLS_IsRegOK(p0, null, p2);
 	}
@@ -154,7 +146,7 @@ internal partial class Module1
 	/// <summary>
 	/// Whether a restart with higher rights can be offered.
 	/// </summary>
-	internal unsafe static bool bpj(TLSOwner* p0)
+	internal unsafe static bool CanRunAsAdmin(TLSOwner* p0)
 	{
 		return !IsAdministrator();
 	}
@@ -162,7 +154,7 @@ internal partial class Module1
 	/// <summary>
 	/// Whether the background service is installed.
 	/// </summary>
-	internal unsafe static bool brg(TLSOwner* p0)
+	internal unsafe static bool IsServiceInstalled(TLSOwner* p0)
 	{
 		return LSServiceManager.IsInstalled();
 	}
@@ -170,17 +162,17 @@ internal partial class Module1
 	/// <summary>
 	/// Whether the background service is running.
 	/// </summary>
-	internal unsafe static bool brh(TLSOwner* p0)
+	internal unsafe static bool IsServiceRunning(TLSOwner* p0)
 	{
 		return LSServiceManager.IsRunning();
 	}
 
-	internal unsafe static bool bri(TLSOwner* p0)
+	internal unsafe static bool StopService(TLSOwner* p0)
 	{
 		return LSServiceManager.Stop();
 	}
 
-	internal unsafe static bool brj(TLSOwner* p0)
+	internal unsafe static bool StartService(TLSOwner* p0)
 	{
 		return LSServiceManager.Start();
 	}
@@ -212,7 +204,7 @@ internal partial class Module1
 	/// Restores from the backup every record of entry ID n, or of every entry of type n when n is
 	/// 9 or less, and drops those records.
 	/// </summary>
-	internal unsafe static bool ayu(TLSOwner* p0, uint n, uint p2)
+	internal unsafe static bool RestoreBackup(TLSOwner* p0, uint n, uint p2)
 	{
 		bool bRestored = false;
 		using (RegistryKey backups = Registry.CurrentUser.CreateSubKey(BackupSubKey))
@@ -263,7 +255,7 @@ internal partial class Module1
 	/// <summary>
 	/// True when the pattern occurs in the text, ignoring case.
 	/// </summary>
-	internal unsafe static bool box(sbyte* pText, sbyte* pPattern, int p2, bool p3, bool p4)
+	internal unsafe static bool ContainsText(sbyte* pText, sbyte* pPattern, int p2, bool p3, bool p4)
 	{
 		return AnsiText(pText).IndexOf(AnsiText(pPattern), StringComparison.OrdinalIgnoreCase) >= 0;
 	}

@@ -115,7 +115,7 @@ public unsafe struct TAPPBlocker
 [StructLayout(LayoutKind.Explicit, Size = 4452)]
 public unsafe struct TExeLock
 {
-    [FieldOffset(0)] public int dwID1;
+    [FieldOffset(0)] public int dwID;
     [FieldOffset(4)] public uint dwType;
     [FieldOffset(8)] public int iState;
     [FieldOffset(12)] public int iMark;

@@ -32,7 +32,7 @@ namespace ExecutionLock
             form.Dispose();
             Module1.FreeAPPBlocker(form.m_pAPPBlocker);
             Marshal.FreeHGlobal((IntPtr)form.m_pLSUserConfig);
-            Module1.qtu(form.m_pLSOwner);
+            Module1.ReleaseOwnerRef(form.m_pLSOwner);
         }
 
         [STAThread]

@@ -12,7 +12,7 @@ public class TAPPXML:IDisposable
     public string m_XmlNodeTagAtt;
     public string m_XmlNodeIndexAtt;
 
-    private unsafe void dex()
+    private unsafe void ReleaseMembers()
     {
         m_XmlNodeTag = null;
         m_XmlNodeTextAtt = null;
@@ -23,20 +23,20 @@ public class TAPPXML:IDisposable
         TLSOwner* owner = m_pLSOwner;
         if (owner != null)
         {
-            Module1.cja(owner);
+            Module1.ReleaseOwnerRef(owner);
         }
         // Cleared after release so a repeated Dispose sees null and never hands the same owner to
-        // Module1.cja twice.
+        // Module1.ReleaseOwnerRef twice.
         m_pLSOwner = null;
         
     }
     
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
     {
-        // Names and owner are released only when A_0 is true.
-        if (A_0)
+        // Names and owner are released only when bDisposing is true.
+        if (bDisposing)
         {
-            this.dex();
+            this.ReleaseMembers();
         }
     }
     public void Dispose()

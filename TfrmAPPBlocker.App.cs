@@ -54,7 +54,7 @@ namespace ExecutionLock
             this.tvJobs.DragEnter += new DragEventHandler(this.TfrmAPPBlocker_DragEnter);
             this.tvJobs.DragDrop += new DragEventHandler(this.TfrmAPPBlocker_DragDrop);
             this.OnReg();
-            Module1.bkg(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
+            Module1.UpdateServiceItems(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
             this.tmrStartUp.Start();
             return true;
         }
@@ -139,7 +139,7 @@ namespace ExecutionLock
         /// <summary>
         /// Frees what the form allocated.
         /// </summary>
-        private unsafe void btu()
+        private unsafe void ReleaseMembers()
         {
             // Mono's tree still draws its selected node while it loses the focus, so the nodes go
             // before the image lists that they show.
@@ -227,7 +227,7 @@ namespace ExecutionLock
 
         private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
         {
-            Module1.bqz(this.m_pLSOwner, Module1.XLS_HTTP_Zenritor(this.m_pLSOwner, null), false);
+            Module1.OpenLink(this.m_pLSOwner, Module1.XLS_HTTP_Zenritor(this.m_pLSOwner, null), false);
             Module1.Sleep(100);
         }
 

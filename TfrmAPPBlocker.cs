@@ -765,7 +765,7 @@ namespace ExecutionLock
             this.tvJobs.Enabled = true;
             this.DoLSUpdate();
             this.progressBar.Value = 0;
-            Module1.bkl(this.m_pAPPBlocker, false);
+            Module1.CheckForUpdate(this.m_pAPPBlocker, false);
             // Starts the periodic detail refresh only after the first update has finished.
             this.tmrInfoUpdate.Start();
             return true;
@@ -829,12 +829,12 @@ namespace ExecutionLock
             if ((treeNode != null) && (pText != null) && (*(pText)) != 0)
             {
                 bool bMatch = false;
-                // The node text is copied to unmanaged ANSI memory for Module1.box and freed right
-                // after the compare, whether or not it matched.
+                // The node text is copied to unmanaged ANSI memory for Module1.ContainsText and
+                // freed right after the compare, whether or not it matched.
                 sbyte* pNodeText = (sbyte*)Marshal.StringToHGlobalAnsi(treeNode.Text).ToPointer();
                 if (pNodeText != null && ((*pNodeText) != 0))
                 {
-                    if (Module1.box(pNodeText, pText, 0, false, false))
+                    if (Module1.ContainsText(pNodeText, pText, 0, false, false))
                     {
                         bMatch = true;
                     }
@@ -936,7 +936,7 @@ namespace ExecutionLock
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnFacebook()
         {
-            bool flag = Module1.bqz(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
+            bool flag = Module1.OpenLink(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
             Module1.Sleep(100);
             return flag;
         }
@@ -944,7 +944,7 @@ namespace ExecutionLock
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnTwitter()
         {
-            bool flag = Module1.bqz(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
+            bool flag = Module1.OpenLink(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
             Module1.Sleep(100);
             return flag;
         }
@@ -957,7 +957,7 @@ namespace ExecutionLock
             // because it is read without a check.
             if ((this.m_pLSUserConfig->uHelpFlg & 1) != 0)
             {
-                flag = Module1.bqz(this.m_pLSOwner, null, true);
+                flag = Module1.OpenLink(this.m_pLSOwner, null, true);
             }
             return flag;
         }
@@ -968,8 +968,9 @@ namespace ExecutionLock
             byte bShowRunAsAdmin;
             byte bShowReg;
             bool bResult = Module1.bqs(this.m_pLSOwner, 0, true);
-            // Run-as-admin is offered only when the owner is not an admin and Module1.bpj agrees.
-            if ((this.m_pAPPBlocker->bIsOwnerAdmin == 0) && Module1.bpj(this.m_pLSOwner))
+            // Run-as-admin is offered only when the owner is not an admin and
+            // Module1.CanRunAsAdmin agrees.
+            if ((this.m_pAPPBlocker->bIsOwnerAdmin == 0) && Module1.CanRunAsAdmin(this.m_pLSOwner))
             {
                 bShowRunAsAdmin = 1;
             }
@@ -1001,19 +1002,19 @@ namespace ExecutionLock
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnAbout()
         {
-            return Module1.bqo(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), false);
+            return Module1.ShowAboutDialog(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), false);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnHelp()
         {
-            return Module1.bqz(this.m_pLSOwner, Module1.XLS_PROGRAM_INFO_URL(this.m_pLSOwner, null), true);
+            return Module1.OpenLink(this.m_pLSOwner, Module1.XLS_PROGRAM_INFO_URL(this.m_pLSOwner, null), true);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnUpdate()
         {
-            Module1.bjp(this.m_pAPPBlocker, this.tvJobs);
+            Module1.KeepAPPTreeState(this.m_pAPPBlocker, this.tvJobs);
             return this.DoLSUpdate();
         }
 
@@ -1044,7 +1045,7 @@ namespace ExecutionLock
             this.progressBar.Minimum = 0;
             this.progressBar.Step = 10;
             this.progressBar.Value = 30;
-            Module1.bjp(this.m_pAPPBlocker, this.tvJobs);
+            Module1.KeepAPPTreeState(this.m_pAPPBlocker, this.tvJobs);
             this.m_pAPPBlocker->bWaitForTmrUpdProcThreadClosed = 1;
             if (this.m_pLSOwner != null)
             {
@@ -1052,12 +1053,12 @@ namespace ExecutionLock
             }
             Module1.DoCloseLSNotifyThread(this.m_pLSOwner, &this.m_pAPPBlocker->dwTmrUpdProcThreadID);
             this.progressBar.Value = 60;
-            if (bServiceStopVisible && Module1.brg(this.m_pLSOwner))
+            if (bServiceStopVisible && Module1.IsServiceInstalled(this.m_pLSOwner))
             {
-                Module1.bri(this.m_pLSOwner);
+                Module1.StopService(this.m_pLSOwner);
                 Module1.Sleep(0x3e8);
                 this.progressBar.Value = 90;
-                Module1.brj(this.m_pLSOwner);
+                Module1.StartService(this.m_pLSOwner);
             }
             else
             {
@@ -1099,7 +1100,7 @@ namespace ExecutionLock
         public unsafe bool OnDropFiles(TLSStringList* pLSDropFiles)
         {
             // The tree is rebuilt only when the dropped files were accepted.
-            bool flag = Module1.bkj(this.m_pAPPBlocker, pLSDropFiles);
+            bool flag = Module1.AddDroppedFiles(this.m_pAPPBlocker, pLSDropFiles);
             if (flag)
             {
                 this.DoLSUpdate();
@@ -1169,22 +1170,22 @@ namespace ExecutionLock
 
         /// <summary>
         /// Handles both the start and the stop menu items. Both are disabled while the service call
-        /// runs, so neither can be clicked twice, and bkg then refreshes their state.
+        /// runs, so neither can be clicked twice, and UpdateServiceItems then refreshes their state.
         /// </summary>
         private unsafe void toolStripServiceStart_Click(object sender, EventArgs e)
         {
             this.toolStripServiceStart.Enabled = false;
             this.toolStripServiceStop.Enabled = false;
-            if (Module1.brh(this.m_pLSOwner))
+            if (Module1.IsServiceRunning(this.m_pLSOwner))
             {
-                Module1.bri(this.m_pLSOwner);
+                Module1.StopService(this.m_pLSOwner);
             }
             else
             {
-                Module1.brj(this.m_pLSOwner);
+                Module1.StartService(this.m_pLSOwner);
             }
             Module1.Sleep(0x7d0);
-            Module1.bkg(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
+            Module1.UpdateServiceItems(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
             this.toolStripServiceStart.Enabled = true;
             this.toolStripServiceStop.Enabled = true;
         }
@@ -1198,11 +1199,11 @@ namespace ExecutionLock
         {
             if ((e != null) && (e.LinkText != null))
             {
-                // The link text is copied to unmanaged memory for bqz and freed after the call.
+                // The link text is copied to unmanaged memory for OpenLink and freed after the call.
                 sbyte* pLink = (sbyte*)Marshal.StringToHGlobalAnsi(e.LinkText.ToString()).ToPointer();
                 if (pLink != null)
                 {
-                    Module1.bqz(this.m_pLSOwner, pLink, false);
+                    Module1.OpenLink(this.m_pLSOwner, pLink, false);
                     Module1.Sleep(100);
                 }
                 Marshal.FreeHGlobal(new IntPtr(pLink));
@@ -1244,7 +1245,7 @@ namespace ExecutionLock
             this.btnSelectAllSubNodes.Visible = false;
             this.btnUnSelectAllSubNodes.Visible = false;
             // Only keyboard navigation updates the details here. Mouse clicks are handled in
-            // tvJobs_NodeMouseClick, so a click does not run bkf and bkd twice.
+            // tvJobs_NodeMouseClick, so a click does not run SelectAPPItem and ShowAPPItemInfo twice.
             if (this.m_bKeyDown)
             {
                 int iIsNew;
@@ -1259,8 +1260,8 @@ namespace ExecutionLock
                 // bIsNew is false when the same node is selected again.
                 bool bIsNew = iIsNew != 0;
                 this.m_pLastNode = this.tvJobs.SelectedNode;
-                Module1.bkf(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, bIsNew);
-                Module1.bkd(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, this.reEXEInfo, false);
+                Module1.SelectAPPItem(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, bIsNew);
+                Module1.ShowAPPItemInfo(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, this.reEXEInfo, false);
             }
             if (this.tvJobs.SelectedNode != null)
             {
@@ -1376,8 +1377,8 @@ namespace ExecutionLock
             }
             bool bIsNew = iIsNew != 0;
             this.m_pLastNode = e.Node;
-            Module1.bkf(this.m_pAPPBlocker, this.tvJobs, e.Node, bIsNew);
-            Module1.bkd(this.m_pAPPBlocker, this.tvJobs, e.Node, this.reEXEInfo, false);
+            Module1.SelectAPPItem(this.m_pAPPBlocker, this.tvJobs, e.Node, bIsNew);
+            Module1.ShowAPPItemInfo(this.m_pAPPBlocker, this.tvJobs, e.Node, this.reEXEInfo, false);
         }
 
         private void tmrClose_Tick(object sender, EventArgs e)
@@ -1388,12 +1389,12 @@ namespace ExecutionLock
 
         private unsafe void btnChkUpdate_Click(object sender, EventArgs e)
         {
-            Module1.bkl(this.m_pAPPBlocker, true);
+            Module1.CheckForUpdate(this.m_pAPPBlocker, true);
         }
 
         private unsafe void tbbtnSupport_Click(object sender, EventArgs e)
         {
-            Module1.bqz(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
+            Module1.OpenLink(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
         }
 
         private void splitterMain_SplitterMoved(object sender, SplitterEventArgs e)
@@ -1564,9 +1565,9 @@ namespace ExecutionLock
                 this.m_bKeyDown = true;
                 TreeNode selectedNode = this.tvJobs.SelectedNode;
                 this.m_pLastNode = selectedNode;
-                Module1.bkd(this.m_pAPPBlocker, this.tvJobs, selectedNode, this.reEXEInfo, true);
+                Module1.ShowAPPItemInfo(this.m_pAPPBlocker, this.tvJobs, selectedNode, this.reEXEInfo, true);
                 this.m_bKeyDown = false;
-                Module1.bkg(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
+                Module1.UpdateServiceItems(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
             }
             this.tmrInfoUpdate.Start();
         }
@@ -1581,7 +1582,7 @@ namespace ExecutionLock
 
         private unsafe void btnNews_Click(object sender, EventArgs e)
         {
-            Module1.bqz(this.m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(this.m_pLSOwner), false);
+            Module1.OpenLink(this.m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(this.m_pLSOwner), false);
             Module1.Sleep(100);
         }
 
@@ -1604,7 +1605,7 @@ namespace ExecutionLock
                         sbyte* pInfoLink = (sbyte*)pExeLock + 4192;
                         if (*pInfoLink != 0)
                         {
-                            Module1.bqz(this.m_pLSOwner, pInfoLink, false);
+                            Module1.OpenLink(this.m_pLSOwner, pInfoLink, false);
                             Module1.Sleep(100);
                         }
                     }
@@ -1624,13 +1625,13 @@ namespace ExecutionLock
                 bool bSuperUser;
                 // Toggles the super-user mode, updates the caption to match the new state, then
                 // rebuilds the tree.
-                if (Module1.bki(this.m_pAPPBlocker))
+                if (Module1.IsSuperUser(this.m_pAPPBlocker))
                 {
-                    bSuperUser = Module1.bkh(this.m_pAPPBlocker, false);
+                    bSuperUser = Module1.SetSuperUser(this.m_pAPPBlocker, false);
                 }
                 else
                 {
-                    bSuperUser = Module1.bkh(this.m_pAPPBlocker, true);
+                    bSuperUser = Module1.SetSuperUser(this.m_pAPPBlocker, true);
                 }
                 if (bSuperUser)
                 {
@@ -1718,14 +1719,14 @@ namespace ExecutionLock
                         if (tag.bValid && ((pExeLock = tag.pExeLock) != null) && Module1.ShowErrorDialog(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), Module1.XLS_BTN_RESTORE(this.m_pLSOwner), null, null, null, null, null, null, null))
                         {
                             this.DoSetEnabled(false);
-                            Module1.ayu(this.m_pLSOwner, (uint)pExeLock->dwID1, 0);
+                            Module1.RestoreBackup(this.m_pLSOwner, (uint)pExeLock->dwID, 0);
                             this.DoSetEnabled(true);
                             this.OnUpdate();
                         }
                         else if (tag.bValid)
                         {
                             this.DoSetEnabled(false);
-                            Module1.ayu(this.m_pLSOwner, tag.dwType, 0);
+                            Module1.RestoreBackup(this.m_pLSOwner, tag.dwType, 0);
                             this.DoSetEnabled(true);
                             this.OnUpdate();
                         }
@@ -1785,7 +1786,7 @@ namespace ExecutionLock
                                             {
                                                 node.ImageIndex = 10;
                                             }
-                                            Module1.bkf(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, false);
+                                            Module1.SelectAPPItem(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, false);
                                         }
                                     }
                                     index += 1;
@@ -1828,12 +1829,12 @@ namespace ExecutionLock
                     {
                         if (tag.bValid && ((pExeLock = tag.pExeLock) != null) && Module1.ShowErrorDialog(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), Module1.XLS_BTN_RESTORE(this.m_pLSOwner), null, null, null, null, null, null, null))
                         {
-                            Module1.ayu(this.m_pLSOwner, (uint)pExeLock->dwID1, 0);
+                            Module1.RestoreBackup(this.m_pLSOwner, (uint)pExeLock->dwID, 0);
                             this.OnUpdate();
                         }
                         else if (tag.bValid)
                         {
-                            Module1.ayu(this.m_pLSOwner, tag.dwType, 0);
+                            Module1.RestoreBackup(this.m_pLSOwner, tag.dwType, 0);
                             this.OnUpdate();
                         }
                     }
@@ -1857,7 +1858,7 @@ namespace ExecutionLock
         }
 
         /// <summary>
-        /// base.Dispose runs even if btu throws.
+        /// base.Dispose runs even if ReleaseMembers throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
@@ -1866,7 +1867,7 @@ namespace ExecutionLock
             {
                 try
                 {
-                    this.btu();
+                    this.ReleaseMembers();
                 }
                 finally
                 {

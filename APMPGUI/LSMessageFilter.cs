@@ -14,7 +14,7 @@ namespace APMPGUI
             this.m_pLSOwner = pLSOwner;
             if (this.m_pLSOwner != null)
             {
-                Module1.qtt(this.m_pLSOwner);
+                Module1.AddOwnerRef(this.m_pLSOwner);
             }
             this.FOwner = aOwner;
         }
@@ -24,7 +24,7 @@ namespace APMPGUI
             if (this.m_pLSOwner != null)
             {
                 // Releases the owner registered in the constructor, and only when one was given.
-                Module1.qtu(this.m_pLSOwner);
+                Module1.ReleaseOwnerRef(this.m_pLSOwner);
             }
             // Cleared so a second Dispose makes no second release call.
             this.m_pLSOwner = null;
@@ -47,9 +47,9 @@ namespace APMPGUI
         /// <summary>
         /// No finalizer is shown, so the native owner is released only through an explicit Dispose.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
         {
-            if (A_0)
+            if (bDisposing)
             {
                 this.ReleaseOwner();
             }

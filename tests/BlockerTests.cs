@@ -74,10 +74,10 @@ namespace ExecutionLock.Tests
                 Assert.Contains("Risk: Medium risk", sDetails);
                 Assert.Contains("https://www.example.com/antispy/advertising-id", sDetails);
                 Registry.SetValue(AdvertisingKey, "Enabled", 0);
-                Assert.True(Module1.bkd(app.Blocker, app.Tree, app.Tree.SelectedNode, app.Details, true));
+                Assert.True(Module1.ShowAPPItemInfo(app.Blocker, app.Tree, app.Tree.SelectedNode, app.Details, true));
                 Assert.Contains("State: Deactivated", app.Details.Text);
                 app.Details.Select(5, 3);
-                Module1.bkd(app.Blocker, app.Tree, app.Tree.SelectedNode, app.Details, true);
+                Module1.ShowAPPItemInfo(app.Blocker, app.Tree, app.Tree.SelectedNode, app.Details, true);
                 Assert.Equal(5, app.Details.SelectionStart);
                 app.Select(app.Root(7));
                 Assert.Contains("Entries: 4", app.Details.Text);
@@ -213,7 +213,7 @@ namespace ExecutionLock.Tests
                 Assert.Equal(1, Registry.GetValue(AdvertisingKey, "Enabled", null));
                 Assert.Equal(1, app.Entry(7, "Advertising ID").StateImageIndex);
                 Registry.SetValue(AdvertisingKey, "Enabled", 7);
-                Assert.True(Module1.ayu(app.Owner, 100, 0));
+                Assert.True(Module1.RestoreBackup(app.Owner, 100, 0));
                 Assert.Equal(1, Registry.GetValue(AdvertisingKey, "Enabled", null));
             }
         }
@@ -275,7 +275,7 @@ namespace ExecutionLock.Tests
             }
             using (App app = new App(true))
             {
-                Assert.True(Module1.bki(app.Blocker));
+                Assert.True(Module1.IsSuperUser(app.Blocker));
                 Assert.NotNull(app.Entry(7, "Cloud content search"));
                 app.Click("toolStripSuperUser");
                 Assert.Equal("Activate Super-User", app.Get<ToolStripButton>("toolStripSuperUser").Text);
@@ -292,7 +292,7 @@ namespace ExecutionLock.Tests
                 TreeView tree = app.Tree;
                 DataObject missing = new DataObject(DataFormats.FileDrop, new[] { sSleep + ".missing" });
                 typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree, new object[] { new DragEventArgs(missing, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
-                Assert.False(Module1.bkj(app.Blocker, app.Form.m_pLSDragList));
+                Assert.False(Module1.AddDroppedFiles(app.Blocker, app.Form.m_pLSDragList));
                 Assert.Null(EntryByPath(app, sSleep + ".missing"));
                 DataObject files = new DataObject(DataFormats.FileDrop, new[] { sSleep });
                 typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree, new object[] { new DragEventArgs(files, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });

@@ -30,8 +30,8 @@ namespace ExecutionLock.Tests
         {
             using (App app = new App())
             {
-                Assert.False(Module1.bqz(app.Owner, null, false));
-                Assert.True(Module1.bqz(app.Owner, null, true));
+                Assert.False(Module1.OpenLink(app.Owner, null, false));
+                Assert.True(Module1.OpenLink(app.Owner, null, true));
                 Assert.Equal(new[] { "https://www.example.com/" }, App.OpenedLinks());
             }
         }
@@ -66,8 +66,8 @@ namespace ExecutionLock.Tests
             using (App app = new App())
             {
                 Assert.Equal(Module1.IsAdministrator(), app.Blocker->bIsOwnerAdmin != 0);
-                Assert.Equal(!Module1.IsAdministrator(), Module1.bpj(app.Owner));
-                Assert.Equal(Module1.bpj(app.Owner) && (app.Blocker->bIsOwnerAdmin == 0), app.Get<ToolStripButton>("tbbtnRunAsAdmin").Available);
+                Assert.Equal(!Module1.IsAdministrator(), Module1.CanRunAsAdmin(app.Owner));
+                Assert.Equal(Module1.CanRunAsAdmin(app.Owner) && (app.Blocker->bIsOwnerAdmin == 0), app.Get<ToolStripButton>("tbbtnRunAsAdmin").Available);
             }
         }
 
@@ -122,10 +122,10 @@ namespace ExecutionLock.Tests
                 ToolStripMenuItem stop = app.Get<ToolStripMenuItem>("toolStripServiceStop");
                 Assert.True(start.Available && !stop.Available);
                 app.Click("toolStripServiceStart");
-                Assert.True(Module1.brh(app.Owner));
+                Assert.True(Module1.IsServiceRunning(app.Owner));
                 Assert.True(!start.Available && stop.Available);
                 app.Click("toolStripServiceStop");
-                Assert.False(Module1.brh(app.Owner));
+                Assert.False(Module1.IsServiceRunning(app.Owner));
                 Assert.True(start.Available && !stop.Available);
                 app.Click("toolStripServiceStart");
             }
@@ -140,13 +140,13 @@ namespace ExecutionLock.Tests
             using (App app = new App())
             {
                 int iDialogs = app.Dialogs.Count;
-                Assert.False(Module1.bkl(app.Blocker, false));
+                Assert.False(Module1.CheckForUpdate(app.Blocker, false));
                 Assert.Equal(iDialogs, app.Dialogs.Count);
                 app.Click("tbbtnChkUpdate");
                 Assert.Equal("You have the newest version.", app.Dialogs.Last());
                 File.WriteAllText(App.VersionFile, "99.0\n");
                 app.Answer = DialogResult.Yes;
-                Assert.True(Module1.bkl(app.Blocker, false));
+                Assert.True(Module1.CheckForUpdate(app.Blocker, false));
                 Assert.Equal("A newer version is available. Open the download page?", app.Dialogs.Last());
                 Assert.Equal(new[] { "https://www.example.com/download" }, App.OpenedLinks());
             }
@@ -158,10 +158,10 @@ namespace ExecutionLock.Tests
         {
             TLSOwner* pLSOwner = (TLSOwner*)Marshal.AllocHGlobal(sizeof(TLSOwner));
             Assert.True(Module1.InitializeOwner(pLSOwner));
-            Assert.Equal(2, Module1.qtt(pLSOwner));
+            Assert.Equal(2, Module1.AddOwnerRef(pLSOwner));
             TAPPXML xml = new TAPPXML();
             xml.m_pLSOwner = pLSOwner;
-            Module1.qtt(pLSOwner);
+            Module1.AddOwnerRef(pLSOwner);
             xml.Dispose();
             xml.Dispose();
             Assert.Equal(2, pLSOwner->iRefCount);
@@ -169,8 +169,8 @@ namespace ExecutionLock.Tests
             Assert.Equal(3, pLSOwner->iRefCount);
             filter.Dispose();
             filter.Dispose();
-            Assert.Equal(1, Module1.cja(pLSOwner));
-            Assert.Equal(0, Module1.qtu(pLSOwner));
+            Assert.Equal(1, Module1.ReleaseOwnerRef(pLSOwner));
+            Assert.Equal(0, Module1.ReleaseOwnerRef(pLSOwner));
         }
 
         [Fact]
@@ -184,11 +184,11 @@ namespace ExecutionLock.Tests
                 Module1.WriteBackedUpValue(500, 7, sKey, "A", 5);
                 Module1.WriteBackedUpValue(501, 7, sKey, "B", 0);
                 Module1.WriteBackedUpValue(502, 8, sKey, "C", 0);
-                Assert.True(Module1.ayu(app.Owner, 500, 0));
+                Assert.True(Module1.RestoreBackup(app.Owner, 500, 0));
                 Assert.Equal(1, Registry.GetValue(sKey, "A", null));
                 Assert.Equal(0, Registry.GetValue(sKey, "B", null));
-                Assert.False(Module1.ayu(app.Owner, 500, 0));
-                Assert.True(Module1.ayu(app.Owner, 7, 0));
+                Assert.False(Module1.RestoreBackup(app.Owner, 500, 0));
+                Assert.True(Module1.RestoreBackup(app.Owner, 7, 0));
                 Assert.Null(Registry.GetValue(sKey, "B", null));
                 Assert.Equal(0, Registry.GetValue(sKey, "C", null));
             }
