@@ -1068,9 +1068,8 @@ namespace ExecutionLock
             this.progressBar.Value = this.progressBar.Maximum;
             if (this.m_pLSOwner != null)
             {
-                // Clears byte 13 of the owner block directly through a raw byte pointer.
-                sbyte* pOwnerBytes = (sbyte*) this.m_pLSOwner;
-                pOwnerBytes[13] = 0;
+                // Lowers the owner's "main window is up" flag.
+                this.m_pLSOwner->bMainWindowUp = 0;
             }
             if (this.m_pLSOwner != null)
             {
@@ -1600,9 +1599,8 @@ namespace ExecutionLock
 
                     if (pExeLock != null)
                     {
-                        // Byte offset 4192 in TExeLock holds an ANSI link. An empty string there
-                        // means there is no link to open.
-                        sbyte* pInfoLink = (sbyte*)pExeLock + 4192;
+                        // An empty info link means there is no link to open.
+                        sbyte* pInfoLink = pExeLock->szInfoLink;
                         if (*pInfoLink != 0)
                         {
                             Module1.OpenLink(this.m_pLSOwner, pInfoLink, false);
@@ -1769,9 +1767,8 @@ namespace ExecutionLock
                                     if (item != null && item.bValid)
                                     {
                                         TExeLock* pExeLock = item.pExeLock;
-                                        // Only children whose int at byte offset 3412 of TExeLock
-                                        // equals 1 are changed.
-                                        if ((pExeLock != null) && (*(int*)((byte*)pExeLock + 3412) == 1))
+                                        // Only uncritical children are changed.
+                                        if ((pExeLock != null) && (pExeLock->iUncritical == 1))
                                         {
                                             TreeNode node = nodes[(int)index];
                                             this.m_pLastNode = node;
