@@ -634,8 +634,7 @@ namespace ExecutionLock
                     this.progressBar.Style = ProgressBarStyle.Marquee;
                     this.toolStripFunc.Enabled = false;
                     this.pnlMain.Enabled = false;
-                    Color control = SystemColors.Control;
-                    this.tvJobs.BackColor = control;
+                    this.tvJobs.BackColor = SystemColors.Control;
                 }
                 return true;
             }
@@ -669,7 +668,7 @@ namespace ExecutionLock
             // OnClosedApp writes it back.
             if (this.m_pLSOwner != null)
             {
-                this.m_hWndParent = (HWND__*) this.m_pLSOwner->hWndParent;
+                this.m_hWndParent = this.m_pLSOwner->hWndParent;
                 this.m_pLSOwner->hWndParent = (HWND__*) base.Handle.ToPointer();
             }
             this.tvJobs.Enabled = false;
@@ -696,8 +695,7 @@ namespace ExecutionLock
             // while it is minimized or maximized.
             if (base.WindowState == FormWindowState.Normal)
             {
-                TLSUserConfig* tlsuserconfig = this.m_pLSUserConfig;
-                if (((tlsuserconfig != null) && (tlsuserconfig->bCanAltGaugeTxt != 0)) && (this.m_pLSOwner != null))
+                if (((this.m_pLSUserConfig != null) && (this.m_pLSUserConfig->bCanAltGaugeTxt != 0)) && (this.m_pLSOwner != null))
                 {
                     this.m_hWndOldAltGauge = this.m_pLSOwner->hWndAltGaugeTxt;
                     this.m_pLSOwner->hWndAltGaugeTxt = (HWND__*) base.Handle.ToPointer();
@@ -705,7 +703,7 @@ namespace ExecutionLock
                 }
                 if (this.m_pLSOwner != null)
                 {
-                    this.m_hWndParent = (HWND__*) this.m_pLSOwner->hWndParent;
+                    this.m_hWndParent = this.m_pLSOwner->hWndParent;
                     this.m_pLSOwner->hWndParent = (HWND__*) base.Handle.ToPointer();
                 }
             }
@@ -755,7 +753,7 @@ namespace ExecutionLock
                         bMatch = true;
                     }
                 }
-                Marshal.FreeHGlobal(new IntPtr((void*)pNodeText));
+                Marshal.FreeHGlobal(new IntPtr(pNodeText));
                 if (bMatch)
                 {
                     if (pbExist != null)
@@ -972,7 +970,7 @@ namespace ExecutionLock
             if (bServiceStopVisible && Module1.IsServiceInstalled(this.m_pLSOwner))
             {
                 Module1.StopService(this.m_pLSOwner);
-                Module1.Sleep(0x3e8);
+                Module1.Sleep(1000);
                 this.progressBar.Value = 90;
                 Module1.StartService(this.m_pLSOwner);
             }
@@ -1099,7 +1097,7 @@ namespace ExecutionLock
             {
                 Module1.StartService(this.m_pLSOwner);
             }
-            Module1.Sleep(0x7d0);
+            Module1.Sleep(2000);
             Module1.UpdateServiceItems(this.m_pAPPBlocker, this.toolStripServiceStart, this.toolStripServiceStop);
             this.toolStripServiceStart.Enabled = true;
             this.toolStripServiceStop.Enabled = true;
@@ -1115,7 +1113,7 @@ namespace ExecutionLock
             if ((e != null) && (e.LinkText != null))
             {
                 // The link text is copied to unmanaged memory for OpenLink and freed after the call.
-                sbyte* pLink = (sbyte*)Marshal.StringToHGlobalAnsi(e.LinkText.ToString()).ToPointer();
+                sbyte* pLink = (sbyte*)Marshal.StringToHGlobalAnsi(e.LinkText).ToPointer();
                 if (pLink != null)
                 {
                     Module1.OpenLink(this.m_pLSOwner, pLink, false);
@@ -1134,11 +1132,11 @@ namespace ExecutionLock
             this.m_bKeyDown = true;
             if (e != null)
             {
-                if (e.KeyValue == 13)
+                if (e.KeyCode == Keys.Enter)
                 {
                     e.Handled = true;
                 }
-                else if (e.KeyValue == 0x1b)
+                else if (e.KeyCode == Keys.Escape)
                 {
                     base.Close();
                     e.Handled = true;
@@ -1163,17 +1161,8 @@ namespace ExecutionLock
             // tvJobs_NodeMouseClick, so a click does not run SelectAPPItem and ShowAPPItemInfo twice.
             if (this.m_bKeyDown)
             {
-                int iIsNew;
-                if (this.tvJobs.SelectedNode == this.m_pLastNode)
-                {
-                    iIsNew = 0;
-                }
-                else
-                {
-                    iIsNew = 1;
-                }
                 // bIsNew is false when the same node is selected again.
-                bool bIsNew = iIsNew != 0;
+                bool bIsNew = this.tvJobs.SelectedNode != this.m_pLastNode;
                 this.m_pLastNode = this.tvJobs.SelectedNode;
                 Module1.SelectAPPItem(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, bIsNew);
                 Module1.ShowAPPItemInfo(this.m_pAPPBlocker, this.tvJobs, this.m_pLastNode, this.reEXEInfo, false);
@@ -1281,16 +1270,7 @@ namespace ExecutionLock
 
         private unsafe void tvJobs_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            int iIsNew;
-            if (e.Node == this.m_pLastNode)
-            {
-                iIsNew = 0;
-            }
-            else
-            {
-                iIsNew = 1;
-            }
-            bool bIsNew = iIsNew != 0;
+            bool bIsNew = e.Node != this.m_pLastNode;
             this.m_pLastNode = e.Node;
             Module1.SelectAPPItem(this.m_pAPPBlocker, this.tvJobs, e.Node, bIsNew);
             Module1.ShowAPPItemInfo(this.m_pAPPBlocker, this.tvJobs, e.Node, this.reEXEInfo, false);
@@ -1314,9 +1294,8 @@ namespace ExecutionLock
 
         private void splitterMain_SplitterMoved(object sender, SplitterEventArgs e)
         {
-            Point location = this.splitterMain.Location;
             // The tree's width follows the splitter's position, less 2 pixels.
-            this.tvJobs.Width = location.X - 2;
+            this.tvJobs.Width = this.splitterMain.Location.X - 2;
         }
 
         private unsafe void btnSearch_Click(object sender, EventArgs e)
@@ -1339,7 +1318,7 @@ namespace ExecutionLock
                     {
                         node = this.CallFindRecursive(this.tvJobs, pSearchText, null);
                     }
-                    Marshal.FreeHGlobal((IntPtr)((void*)pSearchText));
+                    Marshal.FreeHGlobal((IntPtr)pSearchText);
                     // Fallback when the text search finds nothing. Nodes.Find looks up nodes by
                     // their Name key across all levels, not by their text.
                     if ((node == null) && (this.m_iCurFoundNode == -1))
@@ -1414,8 +1393,7 @@ namespace ExecutionLock
                 // restores the window color on the next edit.
                 if (this.m_iCurFoundNode == -1)
                 {
-                    Color red = Color.Red;
-                    this.cmbSearch.BackColor = red;
+                    this.cmbSearch.BackColor = Color.Red;
                 }
             }
         }
@@ -1424,7 +1402,7 @@ namespace ExecutionLock
         {
             // Enter runs the search. SuppressKeyPress keeps the Enter from also being passed on to
             // the combo box as a character.
-            if ((e != null) && (e.KeyValue == 13))
+            if ((e != null) && (e.KeyCode == Keys.Enter))
             {
                 this.btnSearch_Click(sender, null);
                 e.Handled = true;
@@ -1447,10 +1425,8 @@ namespace ExecutionLock
         /// </summary>
         private unsafe void cmbSearch_TextUpdate(object sender, EventArgs e)
         {
-            sbyte* pText;
-            Color window = SystemColors.Window;
-            this.cmbSearch.BackColor = window;
-            pText = (sbyte*)Marshal.StringToHGlobalAnsi(this.cmbSearch.Text).ToPointer();
+            this.cmbSearch.BackColor = SystemColors.Window;
+            sbyte* pText = (sbyte*)Marshal.StringToHGlobalAnsi(this.cmbSearch.Text).ToPointer();
             // The search button is enabled only while the text converts to a non-empty ANSI
             // string.
             if ((pText != null) && (*(pText)) != 0)
@@ -1461,10 +1437,9 @@ namespace ExecutionLock
             {
                 this.btnSearch.Enabled = false;
             }
-            Marshal.FreeHGlobal((IntPtr)((void*)pText));
+            Marshal.FreeHGlobal((IntPtr)pText);
             this.m_iCurFoundNode = -1;
-            TreeNode[] pFoundNodes = this.m_pFoundNodes;
-            Array.Clear(pFoundNodes, 0, pFoundNodes.Length);
+            Array.Clear(this.m_pFoundNodes, 0, this.m_pFoundNodes.Length);
         }
 
         /// <summary>
@@ -1505,8 +1480,7 @@ namespace ExecutionLock
         {
             this.toolStripButtonInfo.Enabled = false;
             this.toolStripButtonInfo.Visible = this.toolStripButtonInfo.Enabled;
-            TreeView jobs = this.tvJobs;
-            if (((jobs != null) && (jobs.Nodes != null)) && (this.tvJobs.SelectedNode != null))
+            if (((this.tvJobs != null) && (this.tvJobs.Nodes != null)) && (this.tvJobs.SelectedNode != null))
             {
                 TAPPItem tag = (TAPPItem)this.tvJobs.SelectedNode.Tag;
                 if ((tag != null) && tag.bValid)
@@ -1575,8 +1549,7 @@ namespace ExecutionLock
         {
             if ((e != null) && (e.Button == MouseButtons.Left))
             {
-                Point location = e.Location;
-                this.m_LocPoint = location;
+                this.m_LocPoint = e.Location;
                 this.m_bLocPointValid = true;
             }
         }
@@ -1585,17 +1558,10 @@ namespace ExecutionLock
         {
             if (this.m_bLocPointValid && ((e != null) && (e.Button == MouseButtons.Left)))
             {
-                int iOffsetY;
-                int iOffsetX;
-                Point locationY;
-                Point locationX = e.Location;
                 // The window moves by the cursor's offset from the press point. For example,
                 // pressed at X 100 with Left at 300, a move to X 110 sets Left to 310.
-                iOffsetX = base.Left - this.m_LocPoint.X;
-                base.Left = locationX.X + iOffsetX;
-                locationY = e.Location;
-                iOffsetY = base.Top - this.m_LocPoint.Y;
-                base.Top = locationY.Y + iOffsetY;
+                base.Left = e.Location.X + (base.Left - this.m_LocPoint.X);
+                base.Top = e.Location.Y + (base.Top - this.m_LocPoint.Y);
             }
         }
 
@@ -1624,8 +1590,7 @@ namespace ExecutionLock
             {
                 TAPPItem tag;
                 TExeLock* pExeLock;
-                TreeView jobs = this.tvJobs;
-                if ((jobs != null) && (this.tvJobs.SelectedNode != null))
+                if ((this.tvJobs != null) && (this.tvJobs.SelectedNode != null))
                 {
                     tag = (TAPPItem)this.tvJobs.SelectedNode.Tag;
                     if (tag != null)
@@ -1678,7 +1643,7 @@ namespace ExecutionLock
                                 do
                                 {
                                     this.progressBar.Value = (int)index;
-                                    Module1.Sleep(0x19);
+                                    Module1.Sleep(25);
                                     TAPPItem item = (TAPPItem)nodes[(int)index].Tag;
                                     if (item != null && item.bValid)
                                     {
@@ -1731,8 +1696,7 @@ namespace ExecutionLock
             {
                 TAPPItem tag;
                 TExeLock* pExeLock;
-                TreeView jobs = this.tvJobs;
-                if ((jobs != null) && (this.tvJobs.SelectedNode != null))
+                if ((this.tvJobs != null) && (this.tvJobs.SelectedNode != null))
                 {
                     // The controls are disabled for the whole restore and re-enabled whichever
                     // branch is taken.
