@@ -31,7 +31,7 @@ public class TAPPXML:IDisposable
         
     }
     
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
+    protected virtual void Dispose(bool bDisposing)
     {
         // Names and owner are released only when bDisposing is true.
         if (bDisposing)

@@ -29,7 +29,6 @@ namespace ExecutionLock
         /// Restores the window rect, replaces the placeholder texts, raises the owner's "main window
         /// is up" flag, takes dropped files, and starts the start-up timer.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnShowApp()
         {
             uint uLeft, uTop, uWidth, uHeight, uState;
@@ -101,7 +100,6 @@ namespace ExecutionLock
         /// <summary>
         /// Rebuilds the tree and clears the search.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool DoLSUpdate()
         {
             bool flag = Module1.UpdateAPPTree(this.m_pAPPBlocker, this.tvJobs);
@@ -115,7 +113,6 @@ namespace ExecutionLock
         /// <summary>
         /// Consumes the owner's show message.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool OnMsgApp(Message m)
         {
             if (m.Msg == 0x7f3)
@@ -126,7 +123,6 @@ namespace ExecutionLock
             return false;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool APMSaveWindowRect()
         {
             Rectangle rect = (base.WindowState == FormWindowState.Normal) ? base.Bounds : base.RestoreBounds;

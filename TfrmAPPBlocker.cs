@@ -614,8 +614,7 @@ namespace ExecutionLock
         /// re-enable only what they disabled themselves. An enable request is always reapplied,
         /// even if nothing changed, so the progress bar and colors are reset.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool DoSetEnabled([MarshalAs(UnmanagedType.U1)] bool bEnabled)
+        public bool DoSetEnabled(bool bEnabled)
         {
             if (this.pnlMain.Enabled != bEnabled)
             {
@@ -652,7 +651,6 @@ namespace ExecutionLock
         /// <summary>
         /// Runs once. The start-up timer is stopped first, so later ticks do nothing.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnStartUpTimer()
         {
             this.tmrStartUp.Stop();
@@ -686,7 +684,6 @@ namespace ExecutionLock
             return true;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool DoShowNormal()
         {
             Module1.ShowWindow((HWND__*) base.Handle.ToPointer(), 1);
@@ -715,7 +712,6 @@ namespace ExecutionLock
         /// during layout is reported as false instead of propagating.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool LSInitializeComponent()
         {
             bool flag = true;
@@ -730,7 +726,6 @@ namespace ExecutionLock
             return flag;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool DoDesktopTest()
         {
             return true;
@@ -847,7 +842,6 @@ namespace ExecutionLock
             return null;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnFacebook()
         {
             bool flag = Module1.OpenLink(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
@@ -855,7 +849,6 @@ namespace ExecutionLock
             return flag;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnTwitter()
         {
             bool flag = Module1.OpenLink(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
@@ -863,7 +856,6 @@ namespace ExecutionLock
             return flag;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnHomepage()
         {
             bool flag = true;
@@ -876,7 +868,6 @@ namespace ExecutionLock
             return flag;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnReg()
         {
             byte bShowRunAsAdmin;
@@ -913,19 +904,16 @@ namespace ExecutionLock
             return bResult;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnAbout()
         {
             return Module1.ShowAboutDialog(this.m_pLSOwner, null, Module1.XLS_TXT_BZN_EXECUTIONLOCK(this.m_pLSOwner), false);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnHelp()
         {
             return Module1.OpenLink(this.m_pLSOwner, Module1.XLS_PROGRAM_INFO_URL(this.m_pLSOwner, null), true);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnUpdate()
         {
             Module1.KeepAPPTreeState(this.m_pAPPBlocker, this.tvJobs);
@@ -936,7 +924,6 @@ namespace ExecutionLock
         /// Closing is deferred. tmrClose calls Close after 500 ms, and the refresh timer is stopped
         /// now so it does not tick during shutdown.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool OnCloseApp()
         {
             this.tmrClose.Start();
@@ -948,7 +935,6 @@ namespace ExecutionLock
         /// Shutdown order matters here. The wait flags are set before the notify thread is closed,
         /// and the owner handles are restored only after the window rect has been saved.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnClosedApp()
         {
             this.btnClose.Enabled = false;
@@ -1009,7 +995,6 @@ namespace ExecutionLock
             }
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OnDropFiles(TLSStringList* pLSDropFiles)
         {
             // The tree is rebuilt only when the dropped files were accepted.
@@ -1738,7 +1723,7 @@ namespace ExecutionLock
         /// base.Dispose runs even if ReleaseMembers throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
+        protected override void Dispose(bool bDisposing)
         {
             if (bDisposing)
             {

@@ -30,7 +30,6 @@ namespace APMPGUI
             this.m_pLSOwner = null;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool PreFilterMessage(ref Message m)
         {
             bool handled = false;
@@ -47,7 +46,7 @@ namespace APMPGUI
         /// <summary>
         /// No finalizer is shown, so the native owner is released only through an explicit Dispose.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
+        protected virtual void Dispose(bool bDisposing)
         {
             if (bDisposing)
             {
