@@ -20,10 +20,9 @@ public class TAPPXML:IDisposable
         m_XmlNodeIndexAtt = null;
 
 
-        TLSOwner* owner = m_pLSOwner;
-        if (owner != null)
+        if (m_pLSOwner != null)
         {
-            Module1.ReleaseOwnerRef(owner);
+            Module1.ReleaseOwnerRef(m_pLSOwner);
         }
         // Cleared after release so a repeated Dispose sees null and never hands the same owner to
         // Module1.ReleaseOwnerRef twice.
